@@ -446,4 +446,174 @@ namespace Amz.AWS {
             this.CopyObjectResult = CopyObjectResult;
         }
     }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://s3.amazonaws.com/doc/2006-03-01/")]
+    public class Status {
+        
+        public int Code;
+        
+        public string Description;
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://s3.amazonaws.com/doc/2006-03-01/")]
+    public class Result {
+        
+        public Amz.AWS.Status Status;
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://s3.amazonaws.com/doc/2006-03-01/")]
+    public class GetObjectResult : Amz.AWS.Result {
+        
+        [System.Xml.Serialization.XmlElementAttribute("Metadata")]
+        public Amz.AWS.MetadataEntry[] Metadata;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
+        public byte[] Data;
+        
+        public System.DateTime LastModified;
+        
+        public string ETag;
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://s3.amazonaws.com/doc/2006-03-01/")]
+    public class MetadataEntry {
+        
+        public string Name;
+        
+        public string Value;
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://s3.amazonaws.com/doc/2006-03-01/")]
+    public class CreateBucketResult {
+        
+        public string BucketName;
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://s3.amazonaws.com/doc/2006-03-01/")]
+    public class PutObjectResult {
+        
+        public string ETag;
+        
+        public System.DateTime LastModified;
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://s3.amazonaws.com/doc/2006-03-01/")]
+    public class CopyObjectResult {
+        
+        public System.DateTime LastModified;
+        
+        public string ETag;
+    }
+
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Amz.AWS.CanonicalUser))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Amz.AWS.Group))]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://s3.amazonaws.com/doc/2006-03-01/")]
+    public abstract class Grantee {
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://s3.amazonaws.com/doc/2006-03-01/")]
+    public class CanonicalUser : Amz.AWS.Grantee {
+        
+        public string ID;
+        
+        public string DisplayName;
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://s3.amazonaws.com/doc/2006-03-01/")]
+    public class Group : Amz.AWS.Grantee {
+        
+        public string URI;
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://s3.amazonaws.com/doc/2006-03-01/")]
+    public class Grant {
+        
+        public Amz.AWS.Grantee Grantee;
+        
+        public Amz.AWS.Permission Permission;
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://s3.amazonaws.com/doc/2006-03-01/")]
+    public class AccessControlPolicy {
+        
+        public Amz.AWS.CanonicalUser Owner;
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute("Grant", IsNullable=false)]
+        public Amz.AWS.Grant[] AccessControlList;
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://s3.amazonaws.com/doc/2006-03-01/")]
+    public class ListBucketResult {
+        
+        public string Name;
+        
+        public string Prefix;
+        
+        public string Marker;
+        
+        public string NextMarker;
+        
+        public int MaxKeys;
+        
+        public string Delimiter;
+        
+        public bool IsTruncated;
+        
+        [System.Xml.Serialization.XmlElementAttribute("Contents")]
+        public Amz.AWS.ListEntry[] Contents;
+        
+        [System.Xml.Serialization.XmlElementAttribute("CommonPrefixes")]
+        public Amz.AWS.PrefixEntry[] CommonPrefixes;
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://s3.amazonaws.com/doc/2006-03-01/")]
+    public class ListEntry {
+        
+        public string Key;
+        
+        public System.DateTime LastModified;
+        
+        public string ETag;
+        
+        public long Size;
+        
+        public Amz.AWS.StorageClass StorageClass;
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://s3.amazonaws.com/doc/2006-03-01/")]
+    public class PrefixEntry {
+        
+        public string Prefix;
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://s3.amazonaws.com/doc/2006-03-01/")]
+    public class ListAllMyBucketsResult {
+        
+        public Amz.AWS.CanonicalUser Owner;
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute("Bucket", IsNullable=false)]
+        public Amz.AWS.ListAllMyBucketsEntry[] Buckets;
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://s3.amazonaws.com/doc/2006-03-01/")]
+    public class ListAllMyBucketsEntry {
+        
+        public string Name;
+        
+        public System.DateTime CreationDate;
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://s3.amazonaws.com/doc/2006-03-01/")]
+    public class BucketLoggingStatus {
+        
+        public Amz.AWS.LoggingSettings LoggingEnabled;
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://s3.amazonaws.com/doc/2006-03-01/")]
+    public class LoggingSettings {
+        
+        public string TargetBucket;
+        
+        public string TargetPrefix;
+    }
 }

@@ -96,15 +96,15 @@ namespace S3Stub
                 "PutObjectInline" => PutObject(request, caller, Convert.FromBase64String(Text(request, "Data") ?? "")),
                 "PutObject" => PutObject(request, caller, Number(request, "ContentLength") > 0
                     ? throw new S3Error("MissingAttachment", "A SOAP attachment was expected, but none were found.") : new byte[0]),
-                "GetObject" => GetObject(request, FindObject(FindBucket(request), Text(request, "Key"))),
-                "GetObjectExtended" => GetObject(request, FindObject(FindBucket(request), Text(request, "Key"))),
+                "GetObject" => GetObject(request, FindObject(request)),
+                "GetObjectExtended" => GetObject(request, FindObject(request)),
                 "ListBucket" => ListBucket(request, FindBucket(request)),
                 "CopyObject" => CopyObject(request, caller),
                 "DeleteObject" => DeleteObject(request, FindBucket(request)),
                 "GetBucketAccessControlPolicy" => Policy(FindBucket(request)),
-                "GetObjectAccessControlPolicy" => Policy(FindObject(FindBucket(request), Text(request, "Key"))),
+                "GetObjectAccessControlPolicy" => Policy(FindObject(request)),
                 "SetBucketAccessControlPolicy" => SetPolicy(request, FindBucket(request)),
-                "SetObjectAccessControlPolicy" => SetPolicy(request, FindObject(FindBucket(request), Text(request, "Key"))),
+                "SetObjectAccessControlPolicy" => SetPolicy(request, FindObject(request)),
                 "GetBucketLoggingStatus" => FindBucket(request).Logging,
                 "SetBucketLoggingStatus" => SetLogging(request, FindBucket(request)),
                 _ => throw new S3Error("NotImplemented", "The stand-in does not know " + operation + "."),
@@ -158,7 +158,7 @@ namespace S3Stub
                 ETag = ETagOf(data),
                 LastModified = DateTime.UtcNow,
                 StorageClass = Text(request, "StorageClass") ?? "STANDARD",
-                Metadata = request.Elements(S3 + "Metadata").Select(m => new XElement(m)).ToList(),
+                Metadata = Metadata(request),
                 Grants = Grants(request, caller),
             };
             FindBucket(request).Objects[Text(request, "Key")] = stored;
@@ -259,7 +259,7 @@ namespace S3Stub
 
         object CopyObject(XElement request, string caller)
         {
-            var source = FindObject(FindBucket(request, "SourceBucket"), Text(request, "SourceKey"));
+            var source = FindObject(request, "SourceBucket", "SourceKey");
             var copy = new Entry
             {
                 Owner = caller,
@@ -268,7 +268,7 @@ namespace S3Stub
                 LastModified = DateTime.UtcNow,
                 StorageClass = Text(request, "StorageClass") ?? source.StorageClass,
                 Metadata = Text(request, "MetadataDirective") == "REPLACE"
-                    ? request.Elements(S3 + "Metadata").Select(m => new XElement(m)).ToList() : source.Metadata,
+                    ? Metadata(request) : source.Metadata,
                 Grants = Grants(request, caller),
             };
             FindBucket(request, "DestinationBucket").Objects[Text(request, "DestinationKey")] = copy;
@@ -306,10 +306,15 @@ namespace S3Stub
                 : throw new S3Error("NoSuchBucket", "The specified bucket does not exist.");
         }
 
-        static Entry FindObject(Bucket bucket, string key)
+        Entry FindObject(XElement request, string bucketMember = "Bucket", string keyMember = "Key")
         {
-            return bucket.Objects.TryGetValue(key ?? "", out var entry) ? entry
+            return FindBucket(request, bucketMember).Objects.TryGetValue(Text(request, keyMember) ?? "", out var entry) ? entry
                 : throw new S3Error("NoSuchKey", "The specified key does not exist.");
+        }
+
+        static List<XElement> Metadata(XElement request)
+        {
+            return request.Elements(S3 + "Metadata").Select(m => new XElement(m)).ToList();
         }
 
         static List<XElement> Grants(XElement request, string caller)

@@ -72,7 +72,7 @@ namespace S3Stub
             catch (Exception e)
             {
                 var code = e is S3Error error ? "Client." + error.Code : "Server.InternalError";
-                context.Response.StatusCode = 500;
+                context.Response.StatusCode = (int)HttpStatusCode.InternalServerError;
                 reply = new XElement(Soap + "Fault", new XElement("faultcode", "soap:" + code), new XElement("faultstring", e.Message));
             }
             var envelope = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap),
@@ -146,7 +146,7 @@ namespace S3Stub
                 throw new S3Error("BucketNotEmpty", "The bucket you tried to delete is not empty.");
             }
             buckets.Remove(bucket.Name);
-            return Status(204, "No Content");
+            return Status(HttpStatusCode.NoContent, "No Content");
         }
 
         object PutObject(XElement request, string caller, byte[] data)
@@ -168,7 +168,7 @@ namespace S3Stub
         object GetObject(XElement request, Entry entry)
         {
             long start = Number(request, "ByteRangeStart"), end = Number(request, "ByteRangeEnd");
-            var status = Status(200, "OK");
+            var status = Status(HttpStatusCode.OK, "OK");
             var whole = start == 0 && end == 0;
             try
             {
@@ -195,7 +195,7 @@ namespace S3Stub
                     throw new S3Error("InvalidRange", "The requested range cannot be satisfied.");
                 }
                 data = data[(int)start..(int)Math.Min(end + 1, data.Length)];
-                status = Status(206, "Partial Content");
+                status = Status(HttpStatusCode.PartialContent, "Partial Content");
             }
             return new object[]
             {
@@ -278,7 +278,7 @@ namespace S3Stub
         object DeleteObject(XElement request, Bucket bucket)
         {
             bucket.Objects.Remove(Text(request, "Key"));
-            return Status(204, "No Content");
+            return Status(HttpStatusCode.NoContent, "No Content");
         }
 
         object Policy(Owned owned)
@@ -343,9 +343,9 @@ namespace S3Stub
             return new XElement(S3 + "Owner", new XElement(S3 + "ID", id), new XElement(S3 + "DisplayName", caller));
         }
 
-        static object Status(int code, string description)
+        static object Status(HttpStatusCode code, string description)
         {
-            return new[] { new XElement(S3 + "Code", code), new XElement(S3 + "Description", description) };
+            return new[] { new XElement(S3 + "Code", (int)code), new XElement(S3 + "Description", description) };
         }
 
         static string ETagOf(byte[] data)
